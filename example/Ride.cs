@@ -12,6 +12,7 @@ public class Ride
 		body.tag = "Player";
 		body.AddComponent<Rigidbody>();
 		body.AddComponent<rotate>();
+		body.AddComponent<motor>();
 		game.FrontFork = new GameObject("FrontFork");
 		game.FrontWheel = new GameObject("FrontWheel");
 		game.RearFork = new GameObject("RearFork");

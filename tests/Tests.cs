@@ -84,4 +84,14 @@ public class Tests
 		Play(1);
 		Assert.Null(GameObject.Find("Platform"));
 	}
+
+	[Fact]
+	public void PowerCutDrivesAt200AndPressesDown()
+	{
+		Play(1, "Horizontal");
+		Assert.Equal(4, body.rigidbody.velocity.z);
+		body.transform.position = At("Cut");
+		Play(3);
+		Assert.Equal(-16, body.rigidbody.velocity.y);
+	}
 }
