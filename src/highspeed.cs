@@ -45,6 +45,8 @@ public class highspeed : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
+		bike.SendMessage("newtorque", newSpeed);
+		flag = 1;
 	}
 
 	public virtual void Main()

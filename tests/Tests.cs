@@ -94,4 +94,13 @@ public class Tests
 		Play(3);
 		Assert.Equal(-16, body.rigidbody.velocity.y);
 	}
+
+	[Fact]
+	public void BoostDrivesAt400()
+	{
+		body.transform.position = At("Boost");
+		Play(1);
+		Play(1, "Horizontal");
+		Assert.Equal(8, body.rigidbody.velocity.z);
+	}
 }
