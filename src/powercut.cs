@@ -26,9 +26,12 @@ public class powercut : MonoBehaviour
 
 	public virtual void OnTriggerStay(Collider other)
 	{
-		// Pushes downward every physics step while inside, so the press grows with time spent in
-		// the zone.
-		bike.rigidbody.AddForce(0, force, 0);
+		if (other.gameObject == bike)
+		{
+			// Pushes downward every physics step while inside, so the press grows with time spent in
+			// the zone.
+			bike.rigidbody.AddForce(0, force, 0);
+		}
 	}
 
 	public virtual void Main()

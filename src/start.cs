@@ -48,12 +48,13 @@ public class start : MonoBehaviour
 	{
 		// Kinematic first so physics cannot fling parts while they are moved.
 		Body.rigidbody.isKinematic = true;
-		// All parts go one unit above the spawn point to avoid spawning inside the ground.
-		Body.transform.position = BikePoint.transform.position + new Vector3(0, 1, 0);
-		FrontFork.transform.position = BikePoint.transform.position + new Vector3(0, 1, 0);
-		FrontWheel.transform.position = BikePoint.transform.position + new Vector3(0, 1, 0);
-		RearWheel.transform.position = BikePoint.transform.position + new Vector3(0, 1, 0);
-		RearFork.transform.position = BikePoint.transform.position + new Vector3(0, 1, 0);
+		// The body goes one unit above the spawn point, and the other parts move with it.
+		Vector3 shift = BikePoint.transform.position + new Vector3(0, 1, 0) - Body.transform.position;
+		Body.transform.position += shift;
+		FrontFork.transform.position += shift;
+		FrontWheel.transform.position += shift;
+		RearWheel.transform.position += shift;
+		RearFork.transform.position += shift;
 		// Only the body's rotation is cleared.
 		Body.transform.localRotation = Quaternion.identity;
 		yield return new WaitForSeconds(1);

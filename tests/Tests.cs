@@ -45,12 +45,12 @@ public class Tests
 	[Fact]
 	public void RPutsTheBikeBack()
 	{
-		Play(9, "Horizontal", "Vertical");
+		Play(9, "Vertical");
+		body.transform.position = new Vector3(0, 3, 3);
+		GameObject.Find("FrontWheel").transform.position = new Vector3(0, 2, 5);
 		Play(1, "r");
-		foreach (string part in new[] { "Body", "FrontFork", "FrontWheel", "RearFork", "RearWheel" })
-		{
-			Assert.Equal(new Vector3(0, 1, 0), At(part));
-		}
+		Assert.Equal(new Vector3(0, 1, 0), At("Body"));
+		Assert.Equal(new Vector3(0, 0, 2), At("FrontWheel"));
 		Assert.Equal(0, body.transform.eulerAngles.x);
 		Play(49);
 		Assert.True(body.rigidbody.isKinematic);
