@@ -200,7 +200,7 @@ public class Application
 			Collider collider = new() { gameObject = body };
 			foreach (GameObject other in scene.ToArray())
 			{
-				Vector3 d = other.transform.position + body.transform.position * -1;
+				Vector3 d = other.transform.position - body.transform.position;
 				if (other != body && d.x * d.x + d.y * d.y + d.z * d.z <= 1)
 				{
 					touched.Add((body, other));
