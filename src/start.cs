@@ -35,7 +35,7 @@ public class start : MonoBehaviour
 		{
 			// Runs as a coroutine so the bike can stay frozen for a second without blocking
 			// frames.
-			StartCoroutine(resetposiion());
+			StartCoroutine(resetposition());
 		}
 		if (Input.GetKeyDown("l"))
 		{
@@ -44,7 +44,7 @@ public class start : MonoBehaviour
 		}
 	}
 
-	public virtual IEnumerator resetposiion()
+	public virtual IEnumerator resetposition()
 	{
 		// Kinematic first so physics cannot fling parts while they are moved.
 		Body.rigidbody.isKinematic = true;
